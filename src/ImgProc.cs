@@ -28,10 +28,9 @@ namespace Rendario.ImageProcessing {
         /// </summary>
         /// <returns>A reference to a IRawImageProcessing.</returns>
         public static IRawImageProcessing GetIRawImageProcessing() {
-            object repo = GetRawImageInstance();
             // Yields null, not an exception, if the loaded type does not implement
             // IRawImageProcessing.
-            return repo as IRawImageProcessing;
+            return GetRawImageInstance() as IRawImageProcessing;
         }
 
         private static object GetRawImageInstance() {
