@@ -45,8 +45,7 @@ namespace Rendario.ImageProcessing {
         }
 
         private static void CreateRawImageImpl() {
-            Assembly asm = Assembly.GetExecutingAssembly();
-            string path = Path.GetDirectoryName(asm.Location);
+            string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // The library is resolved beside this assembly, not the working directory; changing
             // the name after the first call has no effect.
             string location = Path.Combine(path, rawImageImplementationAssemblyName);
